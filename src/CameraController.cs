@@ -27,8 +27,8 @@ public class CameraController : MonoBehaviour
         x = v.y;
         y = v.x;
 
-        Quaternion rotation = Quaternion.Euler(y, x, (float)0);
-        Vector3 position = ((rotation * new Vector3((float)0, (float)0, -distance)) + target.position);
+        Quaternion rotation = Quaternion.Euler(y, x, 0);
+        Vector3 position = rotation * new Vector3(0, 0, -distance) + target.position;
 
         this.transform.rotation = rotation;
         this.transform.position = position;
@@ -40,7 +40,7 @@ public class CameraController : MonoBehaviour
         var v2 = target.transform.TransformDirection(Vector3.up);
         // When the camera is upside down relative to the target, swipe direction is flipped so
         // dragging still feels natural.
-        if (!((Vector3.Dot(v1, v2) >= (float)0)))
+        if (!(Vector3.Dot(v1, v2) >= 0))
         {
             xsign = -1;
         }
@@ -52,15 +52,15 @@ public class CameraController : MonoBehaviour
         {
             // Swipes only count between touchEnter and touchExit; any other touch clears istouch
             // and resumes the drift.
-            if (((touch.phase == TouchPhase.Moved) && touchTrig))
+            if (touch.phase == TouchPhase.Moved && touchTrig)
             {
                 istouch = true;
 
                 // A 10-pixel swipe at xSpeed 50 turns the camera 10 degrees.
                 x += xsign * touch.deltaPosition.x * xSpeed * 0.02f;
 
-                Quaternion rotation = Quaternion.Euler(y, x, (float)0);
-                Vector3 position = ((rotation * new Vector3((float)0, (float)0, -distance)) + target.position);
+                Quaternion rotation = Quaternion.Euler(y, x, 0);
+                Vector3 position = rotation * new Vector3(0, 0, -distance) + target.position;
 
                 this.transform.rotation = rotation;
                 this.transform.position = position;

@@ -8,7 +8,7 @@ public class StartScreen : MonoBehaviour
     public virtual IEnumerator Start()
     {
         // Splash stays for four seconds, then opens scene index 8 in build settings.
-        yield return new WaitForSeconds((float)4);
+        yield return new WaitForSeconds(4);
         Application.LoadLevel(8);
     }
 
