@@ -71,7 +71,10 @@ public class CameraController : MonoBehaviour
             }
         }
         if (!istouch)
-        { this.transform.RotateAround(target.transform.position, Vector3.up, 3 * Time.deltaTime); x += 3 * Time.deltaTime; }
+        {
+            this.transform.RotateAround(target.transform.position, Vector3.up, 3 * Time.deltaTime);
+            x += 3 * Time.deltaTime;
+        }
     }
 
     public virtual void touchEnter()
