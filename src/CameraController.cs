@@ -36,11 +36,11 @@ public class CameraController : MonoBehaviour
 
     public virtual void LateUpdate()
     {
-        var v1 = this.transform.TransformDirection(Vector3.up);
-        var v2 = target.transform.TransformDirection(Vector3.up);
+        var cameraUp = this.transform.TransformDirection(Vector3.up);
+        var targetUp = target.transform.TransformDirection(Vector3.up);
         // When the camera is upside down relative to the target, swipe direction is flipped so
         // dragging still feels natural.
-        if (!(Vector3.Dot(v1, v2) >= 0))
+        if (!(Vector3.Dot(cameraUp, targetUp) >= 0))
         {
             xsign = -1;
         }
